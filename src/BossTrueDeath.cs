@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps a reference to the boss health component; its Update runs no logic.
+/// </summary>
+public class BossTrueDeath : MonoBehaviour
+{
+    public Boss_Vida Boss;
+
+    public BossTrueDeath()
+    {
+    }
+
+    private void Update()
+    {
+    }
+}

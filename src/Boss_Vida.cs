@@ -1,0 +1,56 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.AI;
+using UnityEngine.SceneManagement;
+
+public class Boss_Vida : MonoBehaviour
+{
+    public bool Dead;
+    public bool Decision;
+    public int VidaInimigo = 30;
+    public Transform PosicaoInicial;
+    public Animator CameraAnimator;
+    private IAPatrulhaControlador IA;
+    public Animator Anim;
+    public CapsuleCollider IAHitBox;
+    public NavMeshAgent IACalculador;
+    public BoxCollider IAtaque;
+
+    public Boss_Vida()
+    {
+    }
+
+    private void Start()
+    {
+        this.IA = this.GetComponent<IAPatrulhaControlador>();
+    }
+
+    private void Update()
+    {
+        // Only exactly 0 triggers death; each Bullet hit removes one point, so health reaches 0
+        // exactly.
+        if (this.VidaInimigo != 0)
+            return;
+        this.Anim.SetBool("Morto", true);
+        this.IA.enabled = false;
+        this.IAtaque.enabled = false;
+        this.IACalculador.enabled = false;
+        this.StartCoroutine("EndGame");
+    }
+
+    public IEnumerator EndGame()
+    {
+        // The camera transition runs for 2 seconds, then the next build scene loads.
+        this.CameraAnimator.SetBool("Transicao", true);
+        yield return new WaitForSeconds(2f);
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
+    }
+
+    private void OnCollisionEnter(Collision collision)
+    {
+        if (!collision.gameObject.CompareTag("Bullet"))
+            return;
+        // One point per Bullet collision; the default 30 takes 30 hits.
+        --this.VidaInimigo;
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class DropVida : MonoBehaviour
+{
+    public GameObject Vida;
+    public Transform PosicaoVida;
+
+    public DropVida()
+    {
+    }
+
+    public void SpawnLife()
+    {
+        // Each call spawns one more copy at PosicaoVida with no rotation.
+        Instantiate<GameObject>(this.Vida, this.PosicaoVida.position, Quaternion.identity);
+    }
+}
