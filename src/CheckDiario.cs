@@ -24,18 +24,21 @@ public class CheckDiario : MonoBehaviour
     /// </summary>
     public void Update()
     {
-        // onClick.AddListener does not check for listeners that are already there. Whatever it
-        // registers is called as many times as it has been added.
+        // onClick.AddListener does not check for listeners that are already there, so each shop
+        // listener is removed before it is added again: one click buys once.
         if (Cura.interactable == true)
         {
+            Cura.onClick.RemoveListener(ComprouCura);
             Cura.onClick.AddListener(ComprouCura);
         }
         if (Dano.interactable == true)
         {
+            Dano.onClick.RemoveListener(ComprouDano);
             Dano.onClick.AddListener(ComprouDano);
         }
         if (Stun.interactable == true)
         {
+            Stun.onClick.RemoveListener(ComprouStun);
             Stun.onClick.AddListener(ComprouStun);
         }
 

@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+// O mundo do motor é estático, como no Unity: um teste de cada vez.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Base dos testes: cada um começa com o mundo vazio e faz a parte do Unity.</summary>
+public abstract class Cena
+{
+    protected Cena() => Engine.Reset();
+
+    protected static void Frames(int quantos)
+    {
+        for (int i = 0; i < quantos; i++)
+            Engine.Frame();
+    }
+
+    /// <summary>Aperta a tecla por um frame; ela é solta no frame seguinte.</summary>
+    protected static void Apertar(KeyCode tecla)
+    {
+        Input.Press(tecla);
+        Engine.Frame();
+        Input.Release(tecla);
+    }
+
+    protected static GameObject Objeto(string nome, Vector3 posicao = default, string tag = "Untagged")
+    {
+        GameObject objeto = new GameObject(nome) { tag = tag };
+        objeto.transform.position = posicao;
+        return objeto;
+    }
+}
