@@ -61,7 +61,7 @@ public class Nivel
         SceneManager.SetBuildScenes("Jogo");
         Nivel nivel = new Nivel();
 
-        GameObject chao = Objeto("Chao", new Vector3(0f, -0.9f, 0f));
+        GameObject chao = Objeto("Chao", new Vector3(0f, -0.9f, 0f), tag: "Parede");
         Caixa<BoxCollider>(chao, new Vector3(200f, 1f, 4f));
 
         // O jogador
@@ -98,7 +98,7 @@ public class Nivel
         movimento.CameraAnimator = camera.AddComponent<Animator>();
         nivel.Camera = camera.AddComponent<CameraScript>();
         nivel.Camera.Jogador = jogador;
-        foreach (float lado in new[] { -12f, 12f })
+        foreach (float lado in new[] { -25f, 25f })
             Caixa<BoxCollider>(Objeto("ParedeCamera", new Vector3(lado, 0f, 0f), camera.transform, tag: "CameraWall"), new Vector3(1f, 20f, 4f), true);
 
         // O HUD, o mapa e o fim de jogo

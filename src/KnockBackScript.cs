@@ -10,14 +10,14 @@ public class KnockBackScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Pushes any collider tagged "Enemy" along the unit vector from that enemy toward this object,
+    /// Pushes any collider tagged "Enemy" along the unit vector from this object toward that enemy,
     /// with a force of 5. The enemy must have a Rigidbody.
     /// </summary>
     private void OnTriggerEnter(Collider collider)
     {
         if(collider.gameObject.tag == "Enemy")
         {
-            Vector3 Force = (this.transform.position-collider.transform.position).normalized;
+            Vector3 Force = (collider.transform.position-this.transform.position).normalized;
             collider.GetComponent<Rigidbody>().AddForce(Force*5);
         }
     }
