@@ -74,6 +74,8 @@ public class IATorturadoControlador : MonoBehaviour
             Vector3 V = alvo - traz;
 
             ControladorTirosInimigo Tiro = Pool.PegarBala();
+            if (Tiro == null)
+                return;
             Tiro.MoverBala(CanoArmaDir.position, V);
         }
     }
@@ -90,6 +92,8 @@ public class IATorturadoControlador : MonoBehaviour
             Vector3 V = alvo - traz;
 
             ControladorTirosInimigo Tiro = Pool.PegarBala();
+            if (Tiro == null)
+                return;
             Tiro.MoverBala(CanoArmaEsq.position, V);
         }
     }

@@ -29,4 +29,21 @@ public abstract class Cena
         objeto.transform.position = posicao;
         return objeto;
     }
+
+    protected static GameObject Corpo(string nome, Vector3 posicao, string tag, bool gatilho = false, bool rigido = true)
+    {
+        GameObject objeto = Objeto(nome, posicao, tag);
+        if (rigido)
+            objeto.AddComponent<Rigidbody>();
+        objeto.AddComponent<BoxCollider>().isTrigger = gatilho;
+        return objeto;
+    }
+
+    /// <summary>Um corpo com a tag aparece sobre o alvo por um frame e some.</summary>
+    protected static void Acertar(GameObject alvo, string tag, bool gatilho = false)
+    {
+        GameObject bala = Corpo("Bala", alvo.transform.position, tag, gatilho);
+        Engine.Frame();
+        Object.DestroyImmediate(bala);
+    }
 }

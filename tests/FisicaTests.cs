@@ -6,23 +6,6 @@ using Xunit;
 
 public class FisicaTests : Cena
 {
-    static GameObject Corpo(string nome, Vector3 posicao, string tag, bool gatilho = false, bool rigido = true)
-    {
-        GameObject objeto = Objeto(nome, posicao, tag);
-        if (rigido)
-            objeto.AddComponent<Rigidbody>();
-        objeto.AddComponent<BoxCollider>().isTrigger = gatilho;
-        return objeto;
-    }
-
-    /// <summary>Um corpo com a tag aparece sobre o alvo por um frame e some.</summary>
-    static void Acertar(GameObject alvo, string tag, bool gatilho = false)
-    {
-        GameObject bala = Corpo("Bala", alvo.transform.position, tag, gatilho);
-        Engine.Frame();
-        Object.DestroyImmediate(bala);
-    }
-
     static ControladorTirosJogador[] BalasVoando() => Object.FindObjectsOfType<ControladorTirosJogador>();
 
     static GameObject[] Vidas() => Object.FindObjectsOfType<BoxCollider>().Where(c => c.CompareTag("Life")).Select(c => c.gameObject).ToArray();
