@@ -824,6 +824,25 @@ public class Pingues : MonoBehaviour {
             PingPiano.gameObject.SetActive(false);
             PingEscadasPiano.gameObject.SetActive(true);
             PingQuartoGael.gameObject.SetActive(false);
+
+            IAEscadao_Intro.gameObject.SetActive(false);
+            IASalaJantar.gameObject.SetActive(false);
+            IACozinha.gameObject.SetActive(false);
+            IAAltar.gameObject.SetActive(false);
+            IAGaragem.gameObject.SetActive(false);
+            IALuau.gameObject.SetActive(false);
+            IAArmazem.gameObject.SetActive(false);
+            IAMina1.gameObject.SetActive(false);
+            IAMina2.gameObject.SetActive(false);
+            IASalaTrofeu.gameObject.SetActive(false);
+            IAPiano.gameObject.SetActive(false);
+            IABiblioteca.gameObject.SetActive(false);
+            IASalaEscola.gameObject.SetActive(false);
+            IAQuarto.gameObject.SetActive(false);
+            IACaixas.gameObject.SetActive(false);
+            IAEscadasPiano.gameObject.SetActive(true);
+            IAEscadao_Garagem.gameObject.SetActive(false);
+            IAEscadas_Cozinha.gameObject.SetActive(false);
         }
         // The Cenario_Garagem tag drives the PingGaragem / IAGaragem pair. These are separate from
         // the _Garagem stair pair that Cenario_Escadao lights.
