@@ -46,4 +46,13 @@ public abstract class Cena
         Engine.Frame();
         Object.DestroyImmediate(bala);
     }
+
+    /// <summary>Um estado da IA com estas ações e sem transições.</summary>
+    protected static Estado EstadoCom(params Acao[] acoes)
+    {
+        Estado estado = ScriptableObject.CreateInstance<Estado>();
+        estado.Acoes = acoes;
+        estado.Transicoes = new Transicao[0];
+        return estado;
+    }
 }

@@ -94,10 +94,7 @@ public class ChefaoTests : Cena
         SceneManager.LoadScene(5);
         Engine.Frame();
         GameObject chefao = Corpo("Chefao", Vector3.zero, "Enemy", rigido: false);
-        Estado parado = ScriptableObject.CreateInstance<Estado>();
-        parado.Acoes = new Acao[0];
-        parado.Transicoes = new Transicao[0];
-        chefao.AddComponent<IAPatrulhaControlador>().EstadoAtual = parado;
+        chefao.AddComponent<IAPatrulhaControlador>().EstadoAtual = EstadoCom();
         Boss_Vida vida = chefao.AddComponent<Boss_Vida>();
         vida.Anim = chefao.AddComponent<Animator>();
         vida.IACalculador = chefao.AddComponent<NavMeshAgent>();

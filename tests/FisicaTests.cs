@@ -14,10 +14,7 @@ public class FisicaTests : Cena
     static dynamic Inimigo<T>(out PlayerMovement jogador) where T : MonoBehaviour, new()
     {
         GameObject inimigo = Objeto("Inimigo", new Vector3(5f, 0f, 0f), "Enemy");
-        Estado parado = ScriptableObject.CreateInstance<Estado>();
-        parado.Acoes = new Acao[0];
-        parado.Transicoes = new Transicao[0];
-        inimigo.AddComponent<IAPatrulhaControlador>().EstadoAtual = parado;
+        inimigo.AddComponent<IAPatrulhaControlador>().EstadoAtual = EstadoCom();
         dynamic vida = inimigo.AddComponent<T>();
         vida.Anim = inimigo.AddComponent<Animator>();
         vida.IAHitBox = inimigo.AddComponent<CapsuleCollider>();

@@ -8,14 +8,6 @@ public class IATests : Cena
 {
     readonly Estado ficar = EstadoCom();
 
-    static Estado EstadoCom(params Acao[] acoes)
-    {
-        Estado estado = ScriptableObject.CreateInstance<Estado>();
-        estado.Acoes = acoes;
-        estado.Transicoes = new Transicao[0];
-        return estado;
-    }
-
     /// <summary>Um inimigo em x = 0 que olha para a direita, ligado como a cena o liga.</summary>
     IAPatrulhaControlador Inimigo(Estado estado)
     {
