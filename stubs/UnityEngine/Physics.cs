@@ -92,7 +92,7 @@ namespace UnityEngine
                 if (go.activeInHierarchy && go.GetComponent<Rigidbody>() is Rigidbody body)
                     go.transform.position += body.velocity * Time.deltaTime;
 
-            Collider[] colliders = Engine.objects.ToArray().SelectMany(go => go.components.OfType<Collider>()).Where(Live).ToArray();
+            Collider[] colliders = Object.FindObjectsOfType<Collider>().Where(Live).ToArray();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Length; i++)
                 for (int j = i + 1; j < colliders.Length; j++)
@@ -130,7 +130,7 @@ namespace UnityEngine
             hitInfo = default;
             Vector3 dir = direction.normalized;
             float nearest = float.MaxValue;
-            foreach (Collider c in Engine.objects.ToArray().SelectMany(go => go.components.OfType<Collider>()).Where(c => Live(c) && !c.isTrigger))
+            foreach (Collider c in Object.FindObjectsOfType<Collider>().Where(c => Live(c) && !c.isTrigger))
             {
                 Vector3 grow = new Vector3(radius, radius, radius), min = c.Min - grow, max = c.Max + grow;
                 float enter = 0f, exit = maxDistance;
