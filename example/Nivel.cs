@@ -99,7 +99,7 @@ public class Nivel
         nivel.Camera = camera.AddComponent<CameraScript>();
         nivel.Camera.Jogador = jogador;
         foreach (float lado in new[] { -25f, 25f })
-            Caixa<BoxCollider>(Objeto("ParedeCamera", new Vector3(lado, 0f, 0f), camera.transform, tag: "CameraWall"), new Vector3(1f, 20f, 4f), true);
+            Caixa<BoxCollider>(Objeto("ParedeCamera", new Vector3(lado, 0f, 0f), camera.transform, tag: "CameraWall"), new Vector3(1f, 100f, 4f), true);
 
         // O HUD, o mapa e o fim de jogo
         GameObject canvas = Objeto("Canvas", Vector3.zero);

@@ -48,7 +48,7 @@ public class FisicaTests : Cena
     }
 
     [Fact]
-    public void Tiro_SaiDoCanoDoLadoParaOQualOJogadorOlha()
+    public void Tiro_SaiDoCanoDoLadoParaOQualOJogadorOlhaEParaNaParedeDaCamera()
     {
         Nivel nivel = Nivel.Construir();
         Apertar(KeyCode.K);
@@ -65,6 +65,8 @@ public class FisicaTests : Cena
 
         Apertar(KeyCode.K);
         Assert.Equal(2, BalasVoando().Length);
+        Frames(100);
+        Assert.Empty(BalasVoando());
     }
 
     [Fact]
