@@ -44,8 +44,8 @@ public class IATorturadoControlador : MonoBehaviour
     }
     private void Update() 
     {
-        // Exact comparison: starting at 3 and losing 1 per hit, life lands on 0 at the third hit.
-        if(EnemyLife == 0 )
+        // Zero or below: two hits before one Update take life from 1 past 0.
+        if(EnemyLife <= 0 )
         {
             // Turning off both muzzles and both detection areas stops the detectors from calling
             // the shoot methods again.

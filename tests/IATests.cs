@@ -209,14 +209,19 @@ public class IATests : Cena
         Assert.NotNull(Object.FindObjectOfType<ControladorTirosInimigo>());
     }
 
-    [Fact]
-    public void Torturado_TresBalasMatam()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Torturado_TresBalasMatamMesmoComDuasNoMesmoFrame(bool duasJuntas)
     {
         IATorturadoControlador ia = Torturado(out _);
         Acertar(ia.gameObject, "Bullet");
         Acertar(ia.gameObject, "Bullet");
         Assert.False(ia.Anim.GetBool("Dead"));
+        if (duasJuntas)
+            Corpo("Bala", ia.transform.position, "Bullet");
         Acertar(ia.gameObject, "Bullet");
+        Assert.Equal(duasJuntas ? -1f : 0f, ia.EnemyLife);
         Assert.True(ia.Anim.GetBool("Dead"));
         Assert.False(ia.CanoArmaDir.gameObject.activeSelf || ia.CanoArmaEsq.gameObject.activeSelf);
         Assert.False(ia.AreaDescobrirDir.gameObject.activeSelf || ia.AreaDescobrirEsq.gameObject.activeSelf);
