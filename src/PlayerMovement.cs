@@ -52,6 +52,7 @@ public class PlayerMovement : MonoBehaviour
     public float ForcaPulo;
 
     public bool Cutscene;
+    private bool SemVida;
     public Animator CameraAnimator;
 
     private void Awake()
@@ -150,10 +151,11 @@ public class PlayerMovement : MonoBehaviour
                 Pings[i].color = MapaInvis;
             }
         }
-        // At exactly 1 health this branch and the VidaBarra >= 1 checks both hold. The coroutine
-        // is started again every frame while health stays low.
-        if (VidaBarra <= 1f)
+        // At exactly 1 health this branch and the VidaBarra >= 1 checks both hold. SemVida keeps
+        // the coroutine to one start.
+        if (VidaBarra <= 1f && !SemVida)
         {
+            SemVida = true;
             Anim.SetBool("SemVida", true);
             StartCoroutine("GameOver");
         }

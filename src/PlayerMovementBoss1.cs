@@ -32,6 +32,7 @@ public class PlayerMovementBoss1 : MonoBehaviour
     public float ForcaPulo;
 
     public bool Cutscene;
+    private bool SemVida;
     public Animator CameraAnimator;
 
     public Camera cam;
@@ -95,10 +96,10 @@ public class PlayerMovementBoss1 : MonoBehaviour
         {
             Anim.SetBool("Tiro", false);
         }
-        // The coroutine is restarted each frame while health stays at or below 1, queueing
-        // repeated loads.
-        if (VidaBarra <= 1f)
+        // SemVida keeps the coroutine to one start, so the scene loads once.
+        if (VidaBarra <= 1f && !SemVida)
         {
+            SemVida = true;
             Anim.SetBool("SemVida", true);
             StartCoroutine("GameOver");
         }
