@@ -15,12 +15,12 @@ public class Inventory : MonoBehaviour
     private void Update()
     {
         // Tab toggles the inventory only while health is above 0. Opening it hides the pause menu;
-        // closing it re-shows the pause menu.
+        // closing it re-shows the pause menu if the game is paused.
         if (Input.GetKeyDown(KeyCode.Tab) && JogadorLife.VidaBarra > 0)
         {
             if (MenuUp)
             {
-                MenuPause.gameObject.SetActive(true);
+                MenuPause.gameObject.SetActive(Pausa.GamePausou);
                 Desligar();
             }
             else
@@ -43,14 +43,14 @@ public class Inventory : MonoBehaviour
     void Ligar()
     {
         MenuUp = true;
-        // Opening freezes time; closing always restores scale 1.
+        // Opening freezes time; closing restores scale 1 unless the game is paused.
         Time.timeScale = 0f;
         MenuInventario.gameObject.SetActive(true);
     }
     void Desligar()
     {
         MenuUp = false;
-        Time.timeScale = 1f;
+        Time.timeScale = Pausa.GamePausou ? 0f : 1f;
         MenuInventario.gameObject.SetActive(false);
     }
 }

@@ -88,18 +88,21 @@ public class JogoTests : Cena
         Assert.True(nivel.Jogador.gameObject.activeSelf);
     }
 
-    [Fact]
-    public void Inventario_TabAbreEFecha()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void Inventario_TabAbreEFechaEVoltaAoJogoOuAPausa(bool pausado)
     {
-        nivel.Inventario.MenuPause.SetActive(true);
+        if (pausado)
+            Apertar(KeyCode.Escape);
         Apertar(KeyCode.Tab);
         Assert.True(nivel.Inventario.MenuInventario.activeSelf);
         Assert.False(nivel.Inventario.MenuPause.activeSelf);
         Assert.Equal(0f, Time.timeScale);
         Apertar(KeyCode.Tab);
         Assert.False(nivel.Inventario.MenuInventario.activeSelf);
-        Assert.True(nivel.Inventario.MenuPause.activeSelf);
-        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(pausado, nivel.Inventario.MenuPause.activeSelf);
+        Assert.Equal(pausado ? 0f : 1f, Time.timeScale);
     }
 
     [Fact]
