@@ -11,10 +11,12 @@ public class BossFakeDeath : MonoBehaviour
 
     private void Update()
     {
-        // Checked every frame, so the load of build scene 7 repeats until the scene switches.
+        // Checked every frame; once build scene 7 is asked for, this turns itself off so it is
+        // asked for once.
         if (this.Boss.VidaInimigo <= 0)
         {
             SceneManager.LoadSceneAsync(7, LoadSceneMode.Single);
+            this.enabled = false;
         }
     }
 }
