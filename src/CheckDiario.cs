@@ -43,69 +43,85 @@ public class CheckDiario : MonoBehaviour
         }
 
         // UIBotoes must have at least 9 entries and UIBotoesNotas at least 7, since the indices
-        // are fixed.
+        // are fixed. Each page listener is removed before it is added again, as in the shop.
         if (UIBotoes[0].interactable == true)
         {
+            UIBotoes[0].onClick.RemoveListener(MostrarTexto1);
             UIBotoes[0].onClick.AddListener(MostrarTexto1);
         }
         if (UIBotoes[1].interactable == true)
         {
+            UIBotoes[1].onClick.RemoveListener(MostrarTexto2);
             UIBotoes[1].onClick.AddListener(MostrarTexto2);
         }
         if (UIBotoes[2].interactable == true)
         {
+            UIBotoes[2].onClick.RemoveListener(MostrarTexto3);
             UIBotoes[2].onClick.AddListener(MostrarTexto3);
         }
         if (UIBotoes[3].interactable == true)
         {
+            UIBotoes[3].onClick.RemoveListener(MostrarTexto4);
             UIBotoes[3].onClick.AddListener(MostrarTexto4);
         }
         if (UIBotoes[4].interactable == true)
         {
+            UIBotoes[4].onClick.RemoveListener(MostrarTexto5);
             UIBotoes[4].onClick.AddListener(MostrarTexto5);
         }
         if (UIBotoes[5].interactable == true)
         {
+            UIBotoes[5].onClick.RemoveListener(MostrarTexto6);
             UIBotoes[5].onClick.AddListener(MostrarTexto6);
         }
         if (UIBotoes[6].interactable == true)
         {
+            UIBotoes[6].onClick.RemoveListener(MostrarTexto7);
             UIBotoes[6].onClick.AddListener(MostrarTexto7);
         }
         if (UIBotoes[7].interactable == true)
         {
+            UIBotoes[7].onClick.RemoveListener(MostrarTexto8);
             UIBotoes[7].onClick.AddListener(MostrarTexto8);
         }
         if (UIBotoes[8].interactable == true)
         {
+            UIBotoes[8].onClick.RemoveListener(MostrarTexto9);
             UIBotoes[8].onClick.AddListener(MostrarTexto9);
         }
         if (UIBotoesNotas[0].interactable == true)
         {
+            UIBotoesNotas[0].onClick.RemoveListener(MostrarNota1);
             UIBotoesNotas[0].onClick.AddListener(MostrarNota1);
         }
         if (UIBotoesNotas[1].interactable == true)
         {
+            UIBotoesNotas[1].onClick.RemoveListener(MostrarNota2);
             UIBotoesNotas[1].onClick.AddListener(MostrarNota2);
         }
         if (UIBotoesNotas[2].interactable == true)
         {
+            UIBotoesNotas[2].onClick.RemoveListener(MostrarNota3);
             UIBotoesNotas[2].onClick.AddListener(MostrarNota3);
         }
         if (UIBotoesNotas[3].interactable == true)
         {
+            UIBotoesNotas[3].onClick.RemoveListener(MostrarNota4);
             UIBotoesNotas[3].onClick.AddListener(MostrarNota4);
         }
         if (UIBotoesNotas[4].interactable == true)
         {
+            UIBotoesNotas[4].onClick.RemoveListener(MostrarNota5);
             UIBotoesNotas[4].onClick.AddListener(MostrarNota5);
         }
         if (UIBotoesNotas[5].interactable == true)
         {
+            UIBotoesNotas[5].onClick.RemoveListener(MostrarNota6);
             UIBotoesNotas[5].onClick.AddListener(MostrarNota6);
         }
         if (UIBotoesNotas[6].interactable == true)
         {
+            UIBotoesNotas[6].onClick.RemoveListener(MostrarNota7);
             UIBotoesNotas[6].onClick.AddListener(MostrarNota7);
         }
         // Return restores normal time and hides both paper backgrounds and every page text,

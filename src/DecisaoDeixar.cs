@@ -19,7 +19,7 @@ public class DecisaoDeixar : Decisao
 
     private bool OlharFrente(IAPatrulhaControlador controlador)
     {
-        Debug.DrawLine(controlador.OlhosIA.position, controlador.OlhosIA.forward.normalized * controlador.EnemyStats.AlcanceInimigo, Color.red);
+        Debug.DrawRay(controlador.OlhosIA.position, controlador.OlhosIA.forward.normalized * controlador.EnemyStats.AlcanceInimigo, Color.red);
         // Returns true only when the cast hits a collider not tagged Player; that hit's transform
         // is then stored in JogadorAlvo.
         if (!(Physics.SphereCast(controlador.OlhosIA.position, controlador.EnemyStats.RaiodeVisaoInimigo, controlador.OlhosIA.forward, out this.hit, controlador.EnemyStats.AlcanceInimigo) && !this.hit.collider.CompareTag("Player")))
