@@ -27,10 +27,10 @@ public class Boss_Vida : MonoBehaviour
 
     private void Update()
     {
-        // Only exactly 0 triggers death; each Bullet hit removes one point, so health reaches 0
-        // exactly.
-        if (this.VidaInimigo != 0)
+        // Zero or below triggers death, once: bullets that still hit take health below 0.
+        if (this.VidaInimigo > 0 || this.Dead)
             return;
+        this.Dead = true;
         this.Anim.SetBool("Morto", true);
         this.IA.enabled = false;
         this.IAtaque.enabled = false;

@@ -58,9 +58,10 @@ public class Bruto_Vida : MonoBehaviour
         {
             this.Sanguinho.Play(true);
             --this.VidaInimigo;
-            // The drop and points fire on the hit that takes health to zero or below.
-            if (this.VidaInimigo <= 0)
+            // The drop and points fire once, on the hit that takes health to zero or below.
+            if (this.VidaInimigo <= 0 && !this.Dead)
             {
+                this.Dead = true;
                 this.Collect.SpawnLife();
                 this.Jogador.BrutoMortoPontos();
             }
@@ -70,8 +71,9 @@ public class Bruto_Vida : MonoBehaviour
         this.Sanguinho.Play(true);
         // 8 is more than the default 6, so one Super_Dano hit kills an undamaged Bruto.
         this.VidaInimigo -= 8;
-        if (this.VidaInimigo <= 0)
+        if (this.VidaInimigo <= 0 && !this.Dead)
         {
+            this.Dead = true;
             this.Collect.SpawnLife();
             this.Jogador.BrutoMortoPontos();
         }
@@ -84,6 +86,7 @@ public class Bruto_Vida : MonoBehaviour
         // Stun is set first, so Update stops turning the AI back on.
         this.Stun = true;
         this.Anim.SetBool("Estunado", true);
+        this.StopCoroutine("Stunado");
         this.StartCoroutine("Stunado");
     }
 
@@ -93,8 +96,8 @@ public class Bruto_Vida : MonoBehaviour
         this.IAtaque.enabled = false;
         this.IACalculador.enabled = false;
         yield return new WaitForSeconds(3f);
-        // After 3 seconds the next Update re-enables the AI. Each stun clears the flag on its own
-        // timer, so a second stun inside the first is cut short.
+        // After 3 seconds the next Update re-enables the AI. A second stun stops the first one's
+        // timer, so it lasts its full 3 seconds.
         this.Stun = false;
     }
 }

@@ -25,8 +25,11 @@ public class Script_Decisao : MonoBehaviour
 
     private void Update()
     {
+        // Removed before it is added again, so EndReached runs once when a video ends.
+        this.VideoVinganca.loopPointReached -= this.EndReached;
         this.VideoVinganca.loopPointReached += this.EndReached;
         Debug.Log(this.VideoVinganca.frameCount);
+        this.VideoPerdao.loopPointReached -= this.EndReached;
         this.VideoPerdao.loopPointReached += this.EndReached;
         Debug.Log(this.VideoPerdao.frameCount);
     }

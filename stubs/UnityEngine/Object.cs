@@ -129,7 +129,9 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine) => Engine.Run(this, routine);
 
-        public void StartCoroutine(string methodName) => Engine.Run(this, Engine.Call(this, methodName) as IEnumerator);
+        public void StartCoroutine(string methodName) => Engine.Run(this, Engine.Call(this, methodName) as IEnumerator, methodName);
+
+        public void StopCoroutine(string methodName) => Engine.Stop(this, methodName);
 
         public static void print(object message) => Debug.Log(message);
     }
