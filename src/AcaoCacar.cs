@@ -3,10 +3,6 @@ using UnityEngine;
 [CreateAssetMenu(menuName = "NossaIA/Ação/Caçar")]
 public class AcaoCacar : Acao
 {
-    public AcaoCacar()
-    {
-    }
-
     public override void Agir(IAPatrulhaControlador controlador)
     {
         this.Cacar(controlador);

@@ -3,10 +3,6 @@ using UnityEngine;
 [CreateAssetMenu(menuName = "NossaIA/Ação/Patrulha")]
 public class AcaoPatrulha : Acao
 {
-    public AcaoPatrulha()
-    {
-    }
-
     public override void Agir(IAPatrulhaControlador controlador)
     {
         this.Patrulha(controlador);

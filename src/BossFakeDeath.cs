@@ -5,10 +5,6 @@ public class BossFakeDeath : MonoBehaviour
 {
     public Boss_Vida Boss;
 
-    public BossFakeDeath()
-    {
-    }
-
     private void Update()
     {
         // Checked every frame; once build scene 7 is asked for, this turns itself off so it is

@@ -7,10 +7,6 @@ public class BossTrueDeath : MonoBehaviour
 {
     public Boss_Vida Boss;
 
-    public BossTrueDeath()
-    {
-    }
-
     private void Update()
     {
     }

@@ -16,10 +16,6 @@ public class Boss_Vida : MonoBehaviour
     public NavMeshAgent IACalculador;
     public BoxCollider IAtaque;
 
-    public Boss_Vida()
-    {
-    }
-
     private void Start()
     {
         this.IA = this.GetComponent<IAPatrulhaControlador>();

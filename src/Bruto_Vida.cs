@@ -20,10 +20,6 @@ public class Bruto_Vida : MonoBehaviour
     public BoxCollider IAtaque;
     public bool Stun;
 
-    public Bruto_Vida()
-    {
-    }
-
     private void Start()
     {
         this.IA = this.GetComponent<IAPatrulhaControlador>();

@@ -6,10 +6,6 @@ public class CameraScript : MonoBehaviour
     private Vector3 offset;
     private Vector3 offsetbase;
 
-    public CameraScript()
-    {
-    }
-
     private void Start()
     {
         // The offset is taken once, from where the camera and player sit in the scene.

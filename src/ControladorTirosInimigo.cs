@@ -10,10 +10,6 @@ public class ControladorTirosInimigo : MonoBehaviour
     private Transform trans;
     private Rigidbody RB;
 
-    public ControladorTirosInimigo()
-    {
-    }
-
     private void Awake()
     {
         this.trans = this.GetComponent<Transform>();

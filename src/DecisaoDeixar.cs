@@ -8,10 +8,6 @@ public class DecisaoDeixar : Decisao
     /// </summary>
     protected RaycastHit hit;
 
-    public DecisaoDeixar()
-    {
-    }
-
     public override bool Decidir(IAPatrulhaControlador controlador)
     {
         return this.OlharFrente(controlador);

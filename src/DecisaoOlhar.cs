@@ -5,10 +5,6 @@ public class DecisaoOlhar : Decisao
 {
     protected RaycastHit hit;
 
-    public DecisaoOlhar()
-    {
-    }
-
     public override bool Decidir(IAPatrulhaControlador controlador)
     {
         return this.OlharFrente(controlador);

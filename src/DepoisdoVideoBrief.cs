@@ -6,10 +6,6 @@ public class DepoisdoVideoBrief : MonoBehaviour
 {
     public VideoPlayer Brief_Movie;
 
-    public DepoisdoVideoBrief()
-    {
-    }
-
     private void Start()
     {
         // When the video reaches its end, the next build scene loads.

@@ -14,10 +14,6 @@ public class DepoisdoVideoIntro : MonoBehaviour
     //  F U N C O E S
     //
 
-    public DepoisdoVideoIntro()
-    {
-    }
-
     //Aqui nós pegamos a variavel "Intro_Movie" que é a variavel que faz rodar o video, e ligamos
     //o evento "loopPointReached" dela, que acontece quando o video chega no fim, com "+=" ao
     //metodo "EndReached". Assim quando o video chegar no fim passa para funcao "EndReached".

@@ -9,10 +9,6 @@ public class Dialogo : MonoBehaviour
     public string[] LinhasDialogo;
     private LigarChat LC;
 
-    public Dialogo()
-    {
-    }
-
     private void Start()
     {
         this.LC = FindObjectOfType<LigarChat>();

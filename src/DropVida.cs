@@ -5,10 +5,6 @@ public class DropVida : MonoBehaviour
     public GameObject Vida;
     public Transform PosicaoVida;
 
-    public DropVida()
-    {
-    }
-
     public void SpawnLife()
     {
         // Each call spawns one more copy at PosicaoVida with no rotation.

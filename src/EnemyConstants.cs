@@ -16,8 +16,4 @@ public class EnemyConstants : ScriptableObject
     public int DanoAtaque = 50;
     public float TempoDeBusca = 4f;
     public float RotacaoNaBusca = 1f;
-
-    public EnemyConstants()
-    {
-    }
 }

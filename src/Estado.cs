@@ -7,10 +7,6 @@ public class Estado : ScriptableObject
     public Transicao[] Transicoes;
     public Color CorDoGizmo = Color.grey;
 
-    public Estado()
-    {
-    }
-
     public void AtualizarEstado(IAPatrulhaControlador controlador)
     {
         // Actions run before transitions, so the current state always acts on the frame it is

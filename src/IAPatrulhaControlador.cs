@@ -22,10 +22,6 @@ public class IAPatrulhaControlador : MonoBehaviour
     [HideInInspector]
     public Transform JogadorAlvo;
 
-    public IAPatrulhaControlador()
-    {
-    }
-
     private void Awake()
     {
         this.NavMeshe = this.GetComponent<NavMeshAgent>();

@@ -23,10 +23,6 @@ public class Inimigo_Vida : MonoBehaviour
     public BoxCollider IAtaque;
     public PlayerMovement Jogador;
 
-    public Inimigo_Vida()
-    {
-    }
-
     private void Start()
     {
         this.IA = this.GetComponent<IAPatrulhaControlador>();

@@ -10,10 +10,6 @@ public class LigarChat : MonoBehaviour
     public bool dialogoAtivo;
     public int LinhaAtual;
 
-    public LigarChat()
-    {
-    }
-
     private void Update()
     {
         if (this.dialogoAtivo && Input.GetKeyDown(KeyCode.Return))

@@ -5,10 +5,6 @@ public class ManterSprite : MonoBehaviour
     public SpriteRenderer Spriting;
     private Quaternion rotation;
 
-    public ManterSprite()
-    {
-    }
-
     private void Awake()
     {
         this.rotation = this.transform.rotation;

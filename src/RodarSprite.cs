@@ -6,10 +6,6 @@ public class RodarSprite : MonoBehaviour
     public NavMeshAgent NV;
     public SpriteRenderer Spriting;
 
-    public RodarSprite()
-    {
-    }
-
     private void Start()
     {
     }

@@ -11,10 +11,6 @@ public class Script_Decisao : MonoBehaviour
     public GameObject TrueBoss;
     public GameObject FakeBoss;
 
-    public Script_Decisao()
-    {
-    }
-
     private void Start()
     {
         // The game stays frozen until a choice's video ends and EndReached sets timeScale back to

@@ -7,10 +7,6 @@ public class Script_LigarChefao : MonoBehaviour
     public GameObject[] AreasFinais;
     public bool BossLibera;
 
-    public Script_LigarChefao()
-    {
-    }
-
     private void Update()
     {
         // Keypad 9 unlocks the boss whatever the story points are.

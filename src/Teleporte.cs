@@ -10,10 +10,6 @@ public class Teleporte : MonoBehaviour
     public Animator CameraAnimator;
     public float TimerTeleporte = 1f;
 
-    public Teleporte()
-    {
-    }
-
     private void Start()
     {
     }

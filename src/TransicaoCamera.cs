@@ -12,10 +12,6 @@ public class TransicaoCamera : MonoBehaviour
     public GameObject Jogador;
     public GameObject PontoTeleporte;
 
-    public TransicaoCamera()
-    {
-    }
-
     private void Start()
     {
     }

@@ -12,10 +12,6 @@ public class Tutorial_Inimigo_Vida : MonoBehaviour
     public NavMeshAgent IACalculador;
     public BoxCollider IAtaque;
 
-    public Tutorial_Inimigo_Vida()
-    {
-    }
-
     private void Start()
     {
         this.IA = this.GetComponent<IAPatrulhaControlador>();
