@@ -97,9 +97,9 @@ public class IATorturadoControlador : MonoBehaviour
             Tiro.MoverBala(CanoArmaEsq.position, V);
         }
     }
-    public void OnCollisionEnter(Collision Collider)
+    public void OnCollisionEnter(Collision collision)
     {
-        if(Collider.gameObject.CompareTag("Bullet"))
+        if(collision.gameObject.CompareTag("Bullet"))
         {
             EnemyLife -= 1;
 

@@ -6,9 +6,9 @@ public class Inimigo_AnimAtaque : MonoBehaviour
     /// <summary>
     /// Sets the "EmContato" animator flag while the player is inside this trigger.
     /// </summary>
-    public void OnTriggerEnter(Collider AreaAtaque)
+    public void OnTriggerEnter(Collider other)
     {
-        if (AreaAtaque.CompareTag("Player"))
+        if (other.CompareTag("Player"))
         {
             Anim.SetBool("EmContato", true);
         }

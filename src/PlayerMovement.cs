@@ -183,19 +183,19 @@ public class PlayerMovement : MonoBehaviour
                 DataPrompt.PromptDano.gameObject.SetActive(false);
 
 
-                ControladorTirosJogadorEspDan enemyEspecial = PoolBalas.PegarEspecial();
+                ControladorTirosJogadorEspDan balaEspecial = PoolBalas.PegarEspecial();
                 // If the special pool's next slot is still in flight, the power and prompt are
                 // consumed with no bolt fired.
-                if (enemyEspecial != null && Sprites.flipX)
+                if (balaEspecial != null && Sprites.flipX)
                     {
                     RaioEsq.Play();
-                    enemyEspecial.THUNDERESQ(CanoArmaEsq.position);
+                    balaEspecial.THUNDERESQ(CanoArmaEsq.position);
                     Audio.PlayOneShot(Tiramba, 0.06f);
                 }
-                else if (enemyEspecial != null && !Sprites.flipX)
+                else if (balaEspecial != null && !Sprites.flipX)
                     {
                     RaioDir.Play();
-                    enemyEspecial.THUNDERDIR(CanoArma.position);
+                    balaEspecial.THUNDERDIR(CanoArma.position);
                     Audio.PlayOneShot(Tiramba, 0.06f);
                 }
             }
@@ -254,14 +254,14 @@ public class PlayerMovement : MonoBehaviour
 
     public void Shoot()
     {
-        ControladorTirosJogador enemyA = PoolBalas.PegarTiros();
-        if (enemyA == null)
+        ControladorTirosJogador bala = PoolBalas.PegarTiros();
+        if (bala == null)
             return;
 
         if (Sprites.flipX)
         {
             Anim.SetBool("Tiro", true);
-            enemyA.MoverBalaEsq(CanoArmaEsq.position);
+            bala.MoverBalaEsq(CanoArmaEsq.position);
 
             TiroEsq.Play();
             Audio.PlayOneShot(Tiramba, 0.06f);
@@ -269,7 +269,7 @@ public class PlayerMovement : MonoBehaviour
         else if (!Sprites.flipX)
         {
             Anim.SetBool("Tiro", true);
-            enemyA.MoverBala(CanoArma.position);
+            bala.MoverBala(CanoArma.position);
 
             TiroDir.Play();
             Audio.PlayOneShot(Tiramba, 0.06f);

@@ -117,8 +117,8 @@ public class PlayerMovementBoss1 : MonoBehaviour
 
     public void Shoot()
     {
-        ControladorTirosJogador enemyA = PoolBalas.PegarTiros();
-        if (enemyA == null)
+        ControladorTirosJogador bala = PoolBalas.PegarTiros();
+        if (bala == null)
             return;
 
         // Both branches call MoverBala, which pushes right; facing only changes which muzzle is
@@ -126,14 +126,14 @@ public class PlayerMovementBoss1 : MonoBehaviour
         if (Sprites.flipX)
         {
             Anim.SetBool("Tiro", true);
-            enemyA.MoverBala(CanoArma.position);
+            bala.MoverBala(CanoArma.position);
 
             Audio.PlayOneShot(Tiramba, 0.02f);
         }
         else if (!Sprites.flipX)
         {
             Anim.SetBool("Tiro", true);
-            enemyA.MoverBala(CanoArmaEsq.position);
+            bala.MoverBala(CanoArmaEsq.position);
 
             Audio.PlayOneShot(Tiramba, 0.02f);
         }
