@@ -8,6 +8,6 @@ public class DropVida : MonoBehaviour
     public void SpawnLife()
     {
         // Each call spawns one more copy at PosicaoVida with no rotation.
-        Instantiate<GameObject>(this.Vida, this.PosicaoVida.position, Quaternion.identity);
+        Instantiate(this.Vida, this.PosicaoVida.position, Quaternion.identity);
     }
 }

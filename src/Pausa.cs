@@ -41,7 +41,6 @@ public class Pausa : MonoBehaviour
     {
         MenuPause.gameObject.SetActive(true);
         BotaoPause.gameObject.SetActive(true);
-        // Unpausing always resets time to 1, even if the map or inventory had frozen it.
         Time.timeScale = 0f;
         GamePausou = true;
     }
@@ -50,6 +49,7 @@ public class Pausa : MonoBehaviour
     {
         MenuPause.gameObject.SetActive(false);
         BotaoPause.gameObject.SetActive(false);
+        // Unpausing always resets time to 1, even if the map or inventory had frozen it.
         Time.timeScale = 1f;
         GamePausou = false;
     }
